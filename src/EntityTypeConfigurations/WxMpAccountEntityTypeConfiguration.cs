@@ -1,0 +1,16 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
+using Sysato.Module.WeixinMP.Domain;
+
+namespace Sysato.Module.WeixinMP.Impl.EntityTypeConfigurations
+{
+    public class WxMpAccountEntityTypeConfiguration:IEntityTypeConfiguration<WxmpAccount>
+    {
+
+        public void Configure(EntityTypeBuilder<WxmpAccount> builder)
+        {
+#nullable enable
+            builder.ToTable("wxmp_account");
+        }
+    }
+}
