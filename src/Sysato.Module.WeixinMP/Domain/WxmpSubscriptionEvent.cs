@@ -1,0 +1,6 @@
+namespace Sysato.Module.WeixinMP.Domain
+{
+    public class WxmpSubscriptionEvent : WeixinMPAggregateRoot
+    {
+    }
+}
