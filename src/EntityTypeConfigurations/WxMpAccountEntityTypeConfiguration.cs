@@ -9,7 +9,6 @@ namespace Sysato.Module.WeixinMP.Impl.EntityTypeConfigurations
 
         public void Configure(EntityTypeBuilder<WxmpAccount> builder)
         {
-#nullable enable
             builder.ToTable("wxmp_account");
         }
     }
