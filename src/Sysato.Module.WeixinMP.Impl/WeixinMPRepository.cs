@@ -31,9 +31,9 @@ namespace Sysato.Module.WeixinMP.Impl
             return query;
         }
 
-        public void Delete<T>(T wxMpMenuItem) where T : WeixinMPAggregateRoot, IEntity<long>, IWeixinMPDomain
+        public void Delete<T>(T entity) where T : WeixinMPAggregateRoot, IEntity<long>, IWeixinMPDomain
         {
-            _dbContext.Entry(wxMpMenuItem).State = EntityState.Deleted;
+            _dbContext.Entry(entity).State = EntityState.Deleted;
         }
 
         public void Add<T>(T entity) where T:WeixinMPAggregateRoot,IEntity<long>,IWeixinMPDomain
