@@ -38,11 +38,7 @@ namespace Sysato.Module.WeixinMP.Impl
 
         public void Add<T>(T entity) where T:WeixinMPAggregateRoot,IEntity<long>,IWeixinMPDomain
         {
-            var dom = entity as IWeixinMPDomain;
-            if (dom!=null)
-            {
-                dom.CreatedAt = SystemClock.Now;
-            }
+            entity.CreatedAt = SystemClock.Now;
 
             if (_currentTenant.TenantId.HasValue)
             {
