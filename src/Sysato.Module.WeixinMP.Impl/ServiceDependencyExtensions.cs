@@ -6,13 +6,13 @@ namespace Sysato.Module.WeixinMP.Impl
 {
     public static class ServiceDependencyExtensions
     {
-        public static ISysatoBuilder AddWeixinMPModule<TDbcontext>(this ISysatoBuilder sysatoBuilder)
-            where TDbcontext : DbContext
+        public static ISysatoBuilder AddWeixinMPModule<TDbContext>(this ISysatoBuilder sysatoBuilder)
+            where TDbContext : DbContext
         {
             
             //主要服务
-            sysatoBuilder.Services.TryAddScoped(typeof(IWeixinMPSearchDb), typeof(WeixinMpSearchDb<TDbcontext>));
-            sysatoBuilder.Services.TryAddScoped(typeof(IWeixinMPRepository), typeof(WeixinMPRepository<TDbcontext>));
+            sysatoBuilder.Services.TryAddScoped(typeof(IWeixinMPSearchDb), typeof(WeixinMpSearchDb<TDbContext>));
+            sysatoBuilder.Services.TryAddScoped(typeof(IWeixinMPRepository), typeof(WeixinMPRepository<TDbContext>));
             
             
 
